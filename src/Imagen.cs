@@ -1,0 +1,73 @@
+using System;
+using System.Drawing;
+
+public class Imagen
+{
+   public static void PintaTexto(Graphics g, RectangleF rect, string texto, StringAlignment align, Color c)
+   {
+      using (Font font = new Font("Microsoft Sans Serif", 8f))
+      {
+         SizeF extent;
+         using (Font font2 = AppropriateFont(g, 5f, 50f, rect.Size, texto, font, out extent))
+         {
+            StringFormat stringFormat = new StringFormat
+            {
+               Alignment = align,
+               LineAlignment = StringAlignment.Center
+            };
+
+            g.DrawString(texto, font2, new SolidBrush(c), rect, stringFormat);
+         }
+      }
+   }
+
+   /// <summary>
+   /// Replaces the RGB of every pixel with the given values but keeps each pixel's alpha, so the
+   /// shape's transparency stays the same. Returns false and leaves the bitmap untouched if any
+   /// value is outside -255..255.
+   /// </summary>
+   public static bool FilterColor(Bitmap b, int red, int green, int blue)
+   {
+      if (red < -255 || red > 255)
+         return false;
+      if (green < -255 || green > 255)
+         return false;
+      if (blue < -255 || blue > 255)
+         return false;
+
+      for (Int32 i = 0; i < b.Height; i++)
+      {
+         for (Int32 j = 0; j < b.Width; j++)
+         {
+            // Get the pixel from the x/y
+            Color c = b.GetPixel(j, i);
+            b.SetPixel(j, i, Color.FromArgb(c.A, red, green, blue));
+         }
+
+      }
+      return true;
+   }
+   private static Font AppropriateFont(Graphics g, float minFontSize, float maxFontSize, SizeF layoutSize, string s, Font f, out SizeF extent)
+   {
+      if (maxFontSize == minFontSize)
+         f = new Font(f.FontFamily, minFontSize, f.Style);
+      
+      extent = g.MeasureString(s, f);
+      if (maxFontSize <= minFontSize)
+         return f;
+
+      // Scales by the smaller of the two fit ratios so the text fits both ways. For example, a
+      // 200x20 box with text measuring 50x10 at 8pt gives ratios 2 and 4, so the size becomes
+      // 16pt.
+      float num = layoutSize.Height / extent.Height;
+      float num2 = layoutSize.Width / extent.Width;
+      float num3 = ((num < num2) ? num : num2);
+      float val = f.Size * num3;
+      // Clamped to minFontSize..maxFontSize.
+      val = ((val < minFontSize) ? minFontSize : ((!(val > maxFontSize)) ? val : maxFontSize));
+      f = new Font(f.FontFamily, val, f.Style);
+
+      extent = g.MeasureString(s, f);
+      return f;
+   }
+}
