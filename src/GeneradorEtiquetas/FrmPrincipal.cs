@@ -12,7 +12,7 @@ using GeneradorEtiquetas.GUI;
 using theBox;
 using GeneradorEtiquetas.Properties;
 
-using Ionic.Utils.Zip;
+using Ionic.Zip;
 
 using NORDEREN.Utilidades;
 
@@ -479,7 +479,7 @@ namespace GeneradorEtiquetas
                 string pathXML = String.Empty;
                 using (ZipFile zip = ZipFile.Read(fd.FileName))
                 {
-                    foreach (string fileName in zip.EntryFilenames)
+                    foreach (string fileName in zip.EntryFileNames)
                         if (Path.GetExtension(fileName).Equals(".xml"))
                             pathXML = fileName;
 
@@ -490,7 +490,7 @@ namespace GeneradorEtiquetas
                     catch (System.Exception)
                     {
                         if (MessageBox.Show(Resources.MsgBoxObjetosMismoNombre, Resources.MsgBoxTitleAdvertencia, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
-                            zip.ExtractAll(Config.Instance.GetPlantillaDirectory(), true);
+                            zip.ExtractAll(Config.Instance.GetPlantillaDirectory(), ExtractExistingFileAction.OverwriteSilently);
                         else
                             return;
                     }
@@ -605,7 +605,11 @@ namespace GeneradorEtiquetas
             printDocument.PrintPage += 
                 new PrintPageEventHandler(printDocument_PrintPage);
 
+            // Mono's preview leaves its own print controller on the document, and a later Print
+            // would go to that preview instead of the printer.
+            PrintController printController = printDocument.PrintController;
             printPreviewDialog.ShowDialog();
+            printDocument.PrintController = printController;
 
             printDocument.PrintPage -=
                 new PrintPageEventHandler(printDocument_PrintPage);
