@@ -510,7 +510,7 @@ namespace GeneradorEtiquetas
             {
                 Plantilla plTemp = GetPlantilla();
                 foreach (Boton b in plTemp.Botones)
-                    for (int i = 0; i < 3; i++)
+                    for (int i = 0; i < 4; i++)
                         if (b.Tipo[i] == Boton.TipoEscena.imagen)
                         {
                             if (File.Exists(b.ImgEscena[i]))
