@@ -14,15 +14,22 @@ namespace GeneradorEtiquetas.Tests {
         public void StartShowsTheSplashThenTheCellsAndTheVersionInEnglishWhenTheSystemLanguageHasNoTranslation() {
             Lang.Current = "";
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr-FR");
-            bool splash = false;
+            bool splash = false, late = false;
             string version = null, menu = null;
             int cells = 0;
             DateTime deadline = DateTime.Now.AddSeconds(30);
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 100 };
             timer.Tick += (s, e) => {
-                splash |= Application.OpenForms.OfType<SplashScreen>().Any(f => f.Visible);
+                // The main window is visible while its Load waits for the splash, and the splash's
+                // constructor lets events run before it shows: exit only once the splash has gone.
+                SplashScreen shown = Application.OpenForms.OfType<SplashScreen>().FirstOrDefault(f => f.Visible);
+                splash |= shown != null;
+                if (shown != null && DateTime.Now > deadline) {
+                    late = true;
+                    shown.Visible = false;
+                }
                 FrmPrincipal main = Application.OpenForms.OfType<FrmPrincipal>().FirstOrDefault(f => f.Visible);
-                if (main == null || (Application.OpenForms.OfType<SplashScreen>().Any() && DateTime.Now < deadline)) return;
+                if (main == null || Application.OpenForms.OfType<SplashScreen>().Any() || (!splash && DateTime.Now < deadline)) return;
                 timer.Stop();
                 version = Get<ToolStripStatusLabel>(main, "tsslVersion").Text;
                 menu = Get<ToolStripMenuItem>(main, "archivoToolStripMenuItem").Text;
@@ -34,6 +41,7 @@ namespace GeneradorEtiquetas.Tests {
             timer.Dispose();
 
             Assert.True(splash);
+            Assert.False(late);
             Assert.Equal(15, cells);
             Assert.Equal(" v1.0." + File.GetLastWriteTime(typeof(FrmPrincipal).Assembly.Location).ToString("yyyyMMdd"), version);
             Assert.Equal("&File", menu);
