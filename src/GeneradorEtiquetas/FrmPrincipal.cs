@@ -703,21 +703,26 @@ namespace GeneradorEtiquetas
 
         private void UpdateNumEscenas(int num)
         {
-            Boton0 = new Boton() { NumEscenas = num, Tipo = Boton0.Tipo, ColorR = Boton0.ColorR, ColorG = Boton0.ColorG, ColorB = Boton0.ColorB, ColorFondoR = Boton0.ColorFondoR, ColorFondoG = Boton0.ColorFondoG, ColorFondoB = Boton0.ColorFondoB, ImgEscena = Boton0.ImgEscena, TxtEscena = Boton0.TxtEscena };
-            Boton1 = new Boton() { NumEscenas = num, Tipo = Boton1.Tipo, ColorR = Boton1.ColorR, ColorG = Boton1.ColorG, ColorB = Boton1.ColorB, ColorFondoR = Boton1.ColorFondoR, ColorFondoG = Boton1.ColorFondoG, ColorFondoB = Boton1.ColorFondoB, ImgEscena = Boton1.ImgEscena, TxtEscena = Boton1.TxtEscena };
-            Boton2 = new Boton() { NumEscenas = num, Tipo = Boton2.Tipo, ColorR = Boton2.ColorR, ColorG = Boton2.ColorG, ColorB = Boton2.ColorB, ColorFondoR = Boton2.ColorFondoR, ColorFondoG = Boton2.ColorFondoG, ColorFondoB = Boton2.ColorFondoB, ImgEscena = Boton2.ImgEscena, TxtEscena = Boton2.TxtEscena };
-            Boton3 = new Boton() { NumEscenas = num, Tipo = Boton3.Tipo, ColorR = Boton3.ColorR, ColorG = Boton3.ColorG, ColorB = Boton3.ColorB, ColorFondoR = Boton3.ColorFondoR, ColorFondoG = Boton3.ColorFondoG, ColorFondoB = Boton3.ColorFondoB, ImgEscena = Boton3.ImgEscena, TxtEscena = Boton3.TxtEscena };
-            Boton4 = new Boton() { NumEscenas = num, Tipo = Boton4.Tipo, ColorR = Boton4.ColorR, ColorG = Boton4.ColorG, ColorB = Boton4.ColorB, ColorFondoR = Boton4.ColorFondoR, ColorFondoG = Boton4.ColorFondoG, ColorFondoB = Boton4.ColorFondoB, ImgEscena = Boton4.ImgEscena, TxtEscena = Boton4.TxtEscena };
-            Boton5 = new Boton() { NumEscenas = num, Tipo = Boton5.Tipo, ColorR = Boton5.ColorR, ColorG = Boton5.ColorG, ColorB = Boton5.ColorB, ColorFondoR = Boton5.ColorFondoR, ColorFondoG = Boton5.ColorFondoG, ColorFondoB = Boton5.ColorFondoB, ImgEscena = Boton5.ImgEscena, TxtEscena = Boton5.TxtEscena };
-            Boton6 = new Boton() { NumEscenas = num, Tipo = Boton6.Tipo, ColorR = Boton6.ColorR, ColorG = Boton6.ColorG, ColorB = Boton6.ColorB, ColorFondoR = Boton6.ColorFondoR, ColorFondoG = Boton6.ColorFondoG, ColorFondoB = Boton6.ColorFondoB, ImgEscena = Boton6.ImgEscena, TxtEscena = Boton6.TxtEscena };
-            Boton7 = new Boton() { NumEscenas = num, Tipo = Boton7.Tipo, ColorR = Boton7.ColorR, ColorG = Boton7.ColorG, ColorB = Boton7.ColorB, ColorFondoR = Boton7.ColorFondoR, ColorFondoG = Boton7.ColorFondoG, ColorFondoB = Boton7.ColorFondoB, ImgEscena = Boton7.ImgEscena, TxtEscena = Boton7.TxtEscena };
-            Boton8 = new Boton() { NumEscenas = num, Tipo = Boton8.Tipo, ColorR = Boton8.ColorR, ColorG = Boton8.ColorG, ColorB = Boton8.ColorB, ColorFondoR = Boton8.ColorFondoR, ColorFondoG = Boton8.ColorFondoG, ColorFondoB = Boton8.ColorFondoB, ImgEscena = Boton8.ImgEscena, TxtEscena = Boton8.TxtEscena };
-            Boton9 = new Boton() { NumEscenas = num, Tipo = Boton9.Tipo, ColorR = Boton9.ColorR, ColorG = Boton9.ColorG, ColorB = Boton9.ColorB, ColorFondoR = Boton9.ColorFondoR, ColorFondoG = Boton9.ColorFondoG, ColorFondoB = Boton9.ColorFondoB, ImgEscena = Boton9.ImgEscena, TxtEscena = Boton9.TxtEscena };
-            Boton10 = new Boton() { NumEscenas = num, Tipo = Boton10.Tipo, ColorR = Boton10.ColorR, ColorG = Boton10.ColorG, ColorB = Boton10.ColorB, ColorFondoR = Boton10.ColorFondoR, ColorFondoG = Boton10.ColorFondoG, ColorFondoB = Boton10.ColorFondoB, ImgEscena = Boton10.ImgEscena, TxtEscena = Boton10.TxtEscena };
-            Boton11 = new Boton() { NumEscenas = num, Tipo = Boton11.Tipo, ColorR = Boton11.ColorR, ColorG = Boton11.ColorG, ColorB = Boton11.ColorB, ColorFondoR = Boton11.ColorFondoR, ColorFondoG = Boton11.ColorFondoG, ColorFondoB = Boton11.ColorFondoB, ImgEscena = Boton11.ImgEscena, TxtEscena = Boton11.TxtEscena };
-            Boton12 = new Boton() { NumEscenas = num, Tipo = Boton12.Tipo, ColorR = Boton12.ColorR, ColorG = Boton12.ColorG, ColorB = Boton12.ColorB, ColorFondoR = Boton12.ColorFondoR, ColorFondoG = Boton12.ColorFondoG, ColorFondoB = Boton12.ColorFondoB, ImgEscena = Boton12.ImgEscena, TxtEscena = Boton12.TxtEscena };
-            Boton13 = new Boton() { NumEscenas = num, Tipo = Boton13.Tipo, ColorR = Boton13.ColorR, ColorG = Boton13.ColorG, ColorB = Boton13.ColorB, ColorFondoR = Boton13.ColorFondoR, ColorFondoG = Boton13.ColorFondoG, ColorFondoB = Boton13.ColorFondoB, ImgEscena = Boton13.ImgEscena, TxtEscena = Boton13.TxtEscena };
-            Boton14 = new Boton() { NumEscenas = num, Tipo = Boton14.Tipo, ColorR = Boton14.ColorR, ColorG = Boton14.ColorG, ColorB = Boton14.ColorB, ColorFondoR = Boton14.ColorFondoR, ColorFondoG = Boton14.ColorFondoG, ColorFondoB = Boton14.ColorFondoB, ImgEscena = Boton14.ImgEscena, TxtEscena = Boton14.TxtEscena };
+            Boton0 = ConEscenas(Boton0, num);
+            Boton1 = ConEscenas(Boton1, num);
+            Boton2 = ConEscenas(Boton2, num);
+            Boton3 = ConEscenas(Boton3, num);
+            Boton4 = ConEscenas(Boton4, num);
+            Boton5 = ConEscenas(Boton5, num);
+            Boton6 = ConEscenas(Boton6, num);
+            Boton7 = ConEscenas(Boton7, num);
+            Boton8 = ConEscenas(Boton8, num);
+            Boton9 = ConEscenas(Boton9, num);
+            Boton10 = ConEscenas(Boton10, num);
+            Boton11 = ConEscenas(Boton11, num);
+            Boton12 = ConEscenas(Boton12, num);
+            Boton13 = ConEscenas(Boton13, num);
+            Boton14 = ConEscenas(Boton14, num);
+        }
+
+        private static Boton ConEscenas(Boton b, int num)
+        {
+            return new Boton() { NumEscenas = num, Tipo = b.Tipo, ColorR = b.ColorR, ColorG = b.ColorG, ColorB = b.ColorB, ColorFondoR = b.ColorFondoR, ColorFondoG = b.ColorFondoG, ColorFondoB = b.ColorFondoB, ImgEscena = b.ImgEscena, TxtEscena = b.TxtEscena };
         }
 
         private void btn01_MouseHover(object sender, EventArgs e)
