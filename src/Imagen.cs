@@ -5,6 +5,22 @@ public class Imagen
 {
    public static void PintaTexto(Graphics g, RectangleF rect, string texto, StringAlignment align, Color c)
    {
+      // Mono's GDI+ leaves the page unit out of DrawString and MeasureString, so on a page in
+      // inches (print, preview, export as image) the text would come out at its pixel size, or not
+      // at all. There it is drawn into a bitmap at the page's resolution, and the bitmap, which
+      // honours the unit and the mirror of the transparent print, into the rectangle.
+      if (g.PageUnit == GraphicsUnit.Inch)
+      {
+         using (Bitmap bmp = new Bitmap((int)Math.Ceiling(rect.Width * g.DpiX), (int)Math.Ceiling(rect.Height * g.DpiY)))
+         {
+            bmp.SetResolution(g.DpiX, g.DpiY);
+            using (Graphics gBmp = Graphics.FromImage(bmp))
+               PintaTexto(gBmp, new RectangleF(0, 0, bmp.Width, bmp.Height), texto, align, c);
+            g.DrawImage(bmp, rect);
+         }
+         return;
+      }
+
       using (Font font = new Font("Microsoft Sans Serif", 8f))
       {
          SizeF extent;
