@@ -606,8 +606,11 @@ namespace GeneradorEtiquetas
                 new PrintPageEventHandler(printDocument_PrintPage);
 
             // Mono's preview leaves its own print controller on the document, and a later Print
-            // would go to that preview instead of the printer.
+            // would go to that preview instead of the printer. Mono's print dialog leaves one too,
+            // which the preview would keep, so a preview after a Print went to the printer and showed
+            // nothing: the preview starts from a plain controller.
             PrintController printController = printDocument.PrintController;
+            printDocument.PrintController = new StandardPrintController();
             printPreviewDialog.ShowDialog();
             printDocument.PrintController = printController;
 
