@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using GeneradorEtiquetas.mod;
 using theBox;
@@ -19,6 +20,9 @@ namespace GeneradorEtiquetas.Tests {
                 string editor = null;
                 WithDialogs(() => Click(main, "btn00"), f => {
                     editor = f.Text;
+                    // No Spanish word is cut on the editor's buttons.
+                    foreach (Button b in f.Controls.OfType<Button>())
+                        Assert.True(TextRenderer.MeasureText(b.Text, b.Font).Width <= b.Width, b.Text);
                     Click(f, "btnCancelar");
                 });
                 Assert.Equal("Editar botón", editor);
