@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
@@ -477,23 +478,42 @@ namespace GeneradorEtiquetas
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 string pathXML = String.Empty;
-                using (ZipFile zip = ZipFile.Read(fd.FileName))
+                string dir = Config.Instance.GetPlantillaDirectory();
+                try
                 {
-                    foreach (string fileName in zip.EntryFileNames)
-                        if (Path.GetExtension(fileName).Equals(".xml"))
-                            pathXML = fileName;
+                    using (ZipFile zip = ZipFile.Read(fd.FileName))
+                    {
+                        foreach (string fileName in zip.EntryFileNames)
+                            if (Path.GetExtension(fileName).Equals(".xml"))
+                                pathXML = fileName;
 
-                    try
-                    {
-                        zip.ExtractAll(Config.Instance.GetPlantillaDirectory());
-                    }
-                    catch (System.Exception)
-                    {
-                        if (MessageBox.Show(Resources.MsgBoxObjetosMismoNombre, Resources.MsgBoxTitleAdvertencia, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
-                            zip.ExtractAll(Config.Instance.GetPlantillaDirectory(), ExtractExistingFileAction.OverwriteSilently);
-                        else
+                        // Every file stays inside the templates folder: an archive holding a name that
+                        // leads out of it is refused.
+                        if (zip.EntryFileNames.Any(n => !Path.GetFullPath(Path.Combine(dir, n)).StartsWith(dir + Path.DirectorySeparatorChar)))
+                        {
+                            MessageBox.Show(Resources.MsgBoxPlantillaNoImportada, Resources.MsgBoxTitleAdvertencia, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return;
+                        }
+
+                        try
+                        {
+                            zip.ExtractAll(dir);
+                        }
+                        // DotNetZip throws a plain ZipException for a file that is there already; a
+                        // damaged archive or a refused write throws another type.
+                        catch (ZipException ex) when (ex.GetType() == typeof(ZipException))
+                        {
+                            if (MessageBox.Show(Resources.MsgBoxObjetosMismoNombre, Resources.MsgBoxTitleAdvertencia, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+                                zip.ExtractAll(dir, ExtractExistingFileAction.OverwriteSilently);
+                            else
+                                return;
+                        }
                     }
+                }
+                catch (System.Exception)
+                {
+                    MessageBox.Show(Resources.MsgBoxPlantillaNoImportada, Resources.MsgBoxTitleAdvertencia, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
                 }
 
                 if (!String.IsNullOrEmpty(pathXML))

@@ -70,6 +70,10 @@ namespace GeneradorEtiquetas.Properties {
             get { return ResourceManager.GetString("MsgBoxImagenNoGuardada", Culture); }
         }
 
+        internal static string MsgBoxPlantillaNoImportada {
+            get { return ResourceManager.GetString("MsgBoxPlantillaNoImportada", Culture); }
+        }
+
         internal static string DialogTitlePlantillas {
             get { return ResourceManager.GetString("DialogTitlePlantillas", Culture); }
         }
