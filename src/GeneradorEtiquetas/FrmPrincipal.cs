@@ -529,6 +529,12 @@ namespace GeneradorEtiquetas
             using (ZipFile zip = new ZipFile())
             {
                 Plantilla plTemp = GetPlantilla();
+                // The image paths are rewritten for the archive on copies, so the cells keep theirs.
+                for (int k = 0; k < plTemp.Botones.Length; k++)
+                {
+                    plTemp.Botones[k] = ConEscenas(plTemp.Botones[k], plTemp.Botones[k].NumEscenas);
+                    plTemp.Botones[k].ImgEscena = (string[])plTemp.Botones[k].ImgEscena.Clone();
+                }
                 foreach (Boton b in plTemp.Botones)
                     for (int i = 0; i < 4; i++)
                         if (b.Tipo[i] == Boton.TipoEscena.imagen)

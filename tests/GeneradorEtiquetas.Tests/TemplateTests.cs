@@ -67,6 +67,8 @@ namespace GeneradorEtiquetas.Tests {
                 using (ZipFile zip = ZipFile.Read(bjp)) {
                     Assert.Equal(new[] { "Exportada.xml", "lampara.png", "sofa.png" }, zip.EntryFileNames.OrderBy(n => n));
                 }
+                // The cells keep their own images after the export.
+                Assert.Equal(sofa, main.Boton0.ImgEscena[0]);
 
                 File.Delete(sofa);
                 File.Delete(lampara);
