@@ -100,9 +100,9 @@ public class CellRectangle
 
       Rectangle_2_0_texto = new RectangleF(xOrigen, yOrigen + (float)(alto * 0.75), ancho / 2, alto / 4);   //Rectangulo de texto separador 1
       
-      Rectangle_2_1_texto = new RectangleF(xOrigen + (alto / 3), yOrigen, ancho / 2, alto / 4);     //Rectangulo de texto separador 2
+      Rectangle_2_1_texto = new RectangleF(xOrigen + (ancho / 3), yOrigen, ancho / 2, alto / 4);     //Rectangulo de texto separador 2
 
-      Rectangle_2_2_texto = new RectangleF(xOrigen + (alto / 3), yOrigen + (float)(alto * 0.75), ancho / 2, alto / 4);     //Rectangulo de texto separador 3
+      Rectangle_2_2_texto = new RectangleF(xOrigen + (ancho / 3), yOrigen + (float)(alto * 0.75), ancho / 2, alto / 4);     //Rectangulo de texto separador 3
 
       // This pentagon has its point at the centre, and Poligono_2_1 and Poligono_2_2 meet it
       // there. Those two share the horizontal edge at alto/2, so the three shapes fill the cell.

@@ -40,15 +40,15 @@ public class Imagen
    /// <summary>
    /// Replaces the RGB of every pixel with the given values but keeps each pixel's alpha, so the
    /// shape's transparency stays the same. Returns false and leaves the bitmap untouched if any
-   /// value is outside -255..255.
+   /// value is outside 0..255.
    /// </summary>
    public static bool FilterColor(Bitmap b, int red, int green, int blue)
    {
-      if (red < -255 || red > 255)
+      if (red < 0 || red > 255)
          return false;
-      if (green < -255 || green > 255)
+      if (green < 0 || green > 255)
          return false;
-      if (blue < -255 || blue > 255)
+      if (blue < 0 || blue > 255)
          return false;
 
       for (Int32 i = 0; i < b.Height; i++)

@@ -57,5 +57,19 @@ namespace GeneradorEtiquetas.Tests {
                 Assert.Equal(Color.Red.ToArgb(), ((Bitmap)Get<ButtonBorder>(main, "btn04").Image).GetPixel(2, 50).ToArgb());
             }
         }
+
+        [Fact]
+        public void TheLabelsOfTheTopAndBottomRightAreasStartInsideThemOnAWideCell() {
+            CellRectangle cell = new CellRectangle(0, 0, 300, 100);
+            Assert.True(FrmSelecCelda.IsInPolygon(cell.Poligono_2_1, new Point((int)cell.Rectangle_2_1_texto.X + 1, 12)));
+            Assert.True(FrmSelecCelda.IsInPolygon(cell.Poligono_2_2, new Point((int)cell.Rectangle_2_2_texto.X + 1, 87)));
+        }
+
+        [Fact]
+        public void TintingRefusesANegativeColour() {
+            using (Bitmap icon = new Bitmap(1, 1)) {
+                Assert.False(Imagen.FilterColor(icon, -1, 0, 0));
+            }
+        }
     }
 }
