@@ -26,13 +26,13 @@ public class Imagen
          SizeF extent;
          using (Font font2 = AppropriateFont(g, 5f, 50f, rect.Size, texto, font, out extent))
          {
-            StringFormat stringFormat = new StringFormat
+            using (StringFormat stringFormat = new StringFormat
             {
                Alignment = align,
                LineAlignment = StringAlignment.Center
-            };
-
-            g.DrawString(texto, font2, new SolidBrush(c), rect, stringFormat);
+            })
+            using (SolidBrush brush = new SolidBrush(c))
+               g.DrawString(texto, font2, brush, rect, stringFormat);
          }
       }
    }

@@ -596,8 +596,11 @@ namespace GeneradorEtiquetas
             Graphics gMando = Graphics.FromImage(bmp);
 
             gMando.PageUnit = GraphicsUnit.Inch;
+            // A JPEG has no transparency: the keypad is drawn on white, as on paper.
+            gMando.Clear(Color.White);
 
             GetBmpMando(gMando, rect, sizeCelda, margenX, margenY, margenCeldas);
+            gMando.Dispose();
 
             SaveFileDialog sfd = new SaveFileDialog()
             {
@@ -611,7 +614,7 @@ namespace GeneradorEtiquetas
             {
                 try
                 {
-                    bmp.Save(sfd.FileName);
+                    bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                     MessageBox.Show(Resources.MsgBoxImagenGuardada);
                 }
                 catch (System.Exception)
@@ -619,6 +622,7 @@ namespace GeneradorEtiquetas
                     MessageBox.Show(Resources.MsgBoxImagenNoGuardada);
                 }
             }
+            bmp.Dispose();
         }
 
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
@@ -706,8 +710,8 @@ namespace GeneradorEtiquetas
 
         private void GetBmpMando(Graphics gMando, RectangleF rect, SizeF sizeCelda, float margenX, float margenY, float margenCeldas)
         {
-            Pen penStroke = new Pen(Color.Black, .001f) { Alignment = System.Drawing.Drawing2D.PenAlignment.Inset };
-            gMando.DrawRectangle(penStroke, rect.X, rect.Y, rect.Width - penStroke.Width, rect.Height - penStroke.Width);
+            using (Pen penStroke = new Pen(Color.Black, .001f) { Alignment = System.Drawing.Drawing2D.PenAlignment.Inset })
+                gMando.DrawRectangle(penStroke, rect.X, rect.Y, rect.Width - penStroke.Width, rect.Height - penStroke.Width);
 
             _boton00.GetImagen(gMando, new RectangleF(margenX, margenY, sizeCelda.Width, sizeCelda.Height));
             _boton01.GetImagen(gMando, new RectangleF(margenX + sizeCelda.Width + margenCeldas, margenY, sizeCelda.Width, sizeCelda.Height));

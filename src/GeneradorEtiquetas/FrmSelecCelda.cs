@@ -220,6 +220,7 @@ namespace GeneradorEtiquetas
 					this.Boton.ImgEscena[index] = frmSelecIcono.IconSelected;
 					this.ActualizaBoton();
 				}
+				frmSelecIcono.Dispose();
 			}
 		}
 
@@ -309,7 +310,9 @@ namespace GeneradorEtiquetas
 
 		private void ActualizaBoton()
 		{
+			Image anterior = pbBoton.Image;
 			pbBoton.Image = Boton.GetImagen(pbBoton.ClientSize);
+			if (anterior != null) anterior.Dispose();
 		}
 
 		/// <summary>

@@ -18,8 +18,10 @@ namespace GeneradorEtiquetas.GUI {
       Rectangle borderRect = new Rectangle(ClientRectangle.Width - margin - ClientRectangle.Width / 3, margin, ClientRectangle.Width / 3, ClientRectangle.Height / 2);
       // The fill is drawn after the border and covers its inner half, leaving a 1-pixel black
       // edge.
-      e.Graphics.DrawRectangle(new Pen(Color.Black, 2), borderRect);
-      e.Graphics.FillRectangle(new SolidBrush(TheColor), borderRect);
+      using (Pen pen = new Pen(Color.Black, 2))
+        e.Graphics.DrawRectangle(pen, borderRect);
+      using (SolidBrush brush = new SolidBrush(TheColor))
+        e.Graphics.FillRectangle(brush, borderRect);
 
     }//protected override void OnPaint(PaintEventArgs e)
 

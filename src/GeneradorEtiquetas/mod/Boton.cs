@@ -272,6 +272,7 @@ namespace GeneradorEtiquetas.mod {
       if (RatonSobreBoton[0] == 0)
         g.DrawRectangle(thePen, theCell.Rectangle_0.X, theCell.Rectangle_0.Y, theCell.Rectangle_0.Width, theCell.Rectangle_0.Height);
 
+      thePen.Dispose();
 
     }//private void Pinta1Escena(...
 
@@ -333,6 +334,7 @@ namespace GeneradorEtiquetas.mod {
 
         g.DrawPolygon(thePen, theCell.Poligono_1_1);
 
+      thePen.Dispose();
 
     }//private void Pinta2Escenas(...
 
@@ -413,6 +415,7 @@ namespace GeneradorEtiquetas.mod {
 
         g.DrawPolygon(thePen, theCell.Poligono_2_2);
 
+      thePen.Dispose();
 
     }//private void Pinta3Escenas(...
 
@@ -488,6 +491,7 @@ namespace GeneradorEtiquetas.mod {
       else if (RatonSobreBoton[3] == 3)
         g.DrawRectangle(thePen, theCell.Rectangle_3_3.X, theCell.Rectangle_3_3.Y, theCell.Rectangle_3_3.Width, theCell.Rectangle_3_3.Height);
 
+      thePen.Dispose();
 
     }//private void Pinta4Escenas( ...
 
