@@ -154,7 +154,7 @@ namespace GeneradorEtiquetas
             // 
             this.imprimirNormalToolStripMenuItem.Name = "imprimirNormalToolStripMenuItem";
             resources.ApplyResources(this.imprimirNormalToolStripMenuItem, "imprimirNormalToolStripMenuItem");
-            this.imprimirNormalToolStripMenuItem.Click += new System.EventHandler(this.imprimirToolStripMenuItem_Click);
+            this.imprimirNormalToolStripMenuItem.Click += new System.EventHandler(this.imprimirNormalToolStripMenuItem_Click);
             // 
             // imprimirToolStripMenuItem1
             // 
@@ -287,126 +287,126 @@ namespace GeneradorEtiquetas
             resources.ApplyResources(this.btn14, "btn14");
             this.btn14.Name = "btn14";
             this.btn14.TabStop = false;
-            this.btn14.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn14.Click += new System.EventHandler(this.btn42_Click);
-            this.btn14.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn14.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn14.Click += new System.EventHandler(this.btn14_Click);
+            this.btn14.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn13
             // 
             resources.ApplyResources(this.btn13, "btn13");
             this.btn13.Name = "btn13";
             this.btn13.TabStop = false;
-            this.btn13.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn13.Click += new System.EventHandler(this.btn41_Click);
-            this.btn13.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn13.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn13.Click += new System.EventHandler(this.btn13_Click);
+            this.btn13.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn12
             // 
             resources.ApplyResources(this.btn12, "btn12");
             this.btn12.Name = "btn12";
             this.btn12.TabStop = false;
-            this.btn12.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn12.Click += new System.EventHandler(this.btn40_Click);
-            this.btn12.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn12.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn12.Click += new System.EventHandler(this.btn12_Click);
+            this.btn12.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn11
             // 
             resources.ApplyResources(this.btn11, "btn11");
             this.btn11.Name = "btn11";
             this.btn11.TabStop = false;
-            this.btn11.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn11.Click += new System.EventHandler(this.btn32_Click);
-            this.btn11.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn11.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn11.Click += new System.EventHandler(this.btn11_Click);
+            this.btn11.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn10
             // 
             resources.ApplyResources(this.btn10, "btn10");
             this.btn10.Name = "btn10";
             this.btn10.TabStop = false;
-            this.btn10.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn10.Click += new System.EventHandler(this.btn31_Click);
-            this.btn10.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn10.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn10.Click += new System.EventHandler(this.btn10_Click);
+            this.btn10.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn09
             // 
             resources.ApplyResources(this.btn09, "btn09");
             this.btn09.Name = "btn09";
             this.btn09.TabStop = false;
-            this.btn09.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn09.Click += new System.EventHandler(this.btn30_Click);
-            this.btn09.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn09.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn09.Click += new System.EventHandler(this.btn09_Click);
+            this.btn09.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn08
             // 
             resources.ApplyResources(this.btn08, "btn08");
             this.btn08.Name = "btn08";
             this.btn08.TabStop = false;
-            this.btn08.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn08.Click += new System.EventHandler(this.btn22_Click);
-            this.btn08.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn08.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn08.Click += new System.EventHandler(this.btn08_Click);
+            this.btn08.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn07
             // 
             resources.ApplyResources(this.btn07, "btn07");
             this.btn07.Name = "btn07";
             this.btn07.TabStop = false;
-            this.btn07.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn07.Click += new System.EventHandler(this.btn21_Click);
-            this.btn07.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn07.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn07.Click += new System.EventHandler(this.btn07_Click);
+            this.btn07.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn06
             // 
             resources.ApplyResources(this.btn06, "btn06");
             this.btn06.Name = "btn06";
             this.btn06.TabStop = false;
-            this.btn06.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn06.Click += new System.EventHandler(this.btn20_Click);
-            this.btn06.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn06.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn06.Click += new System.EventHandler(this.btn06_Click);
+            this.btn06.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn05
             // 
             resources.ApplyResources(this.btn05, "btn05");
             this.btn05.Name = "btn05";
             this.btn05.TabStop = false;
-            this.btn05.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn05.Click += new System.EventHandler(this.btn12_Click);
-            this.btn05.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn05.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn05.Click += new System.EventHandler(this.btn05_Click);
+            this.btn05.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn04
             // 
             resources.ApplyResources(this.btn04, "btn04");
             this.btn04.Name = "btn04";
             this.btn04.TabStop = false;
-            this.btn04.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn04.Click += new System.EventHandler(this.btn11_Click);
-            this.btn04.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn04.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn04.Click += new System.EventHandler(this.btn04_Click);
+            this.btn04.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn03
             // 
             resources.ApplyResources(this.btn03, "btn03");
             this.btn03.Name = "btn03";
             this.btn03.TabStop = false;
-            this.btn03.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
-            this.btn03.Click += new System.EventHandler(this.btn10_Click);
-            this.btn03.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn03.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
+            this.btn03.Click += new System.EventHandler(this.btn03_Click);
+            this.btn03.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn02
             // 
             resources.ApplyResources(this.btn02, "btn02");
             this.btn02.Name = "btn02";
             this.btn02.TabStop = false;
-            this.btn02.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
+            this.btn02.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
             this.btn02.Click += new System.EventHandler(this.btn02_Click);
-            this.btn02.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn02.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn01
             // 
             resources.ApplyResources(this.btn01, "btn01");
             this.btn01.Name = "btn01";
             this.btn01.TabStop = false;
-            this.btn01.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
+            this.btn01.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
             this.btn01.Click += new System.EventHandler(this.btn01_Click);
-            this.btn01.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn01.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // btn00
             // 
@@ -415,9 +415,9 @@ namespace GeneradorEtiquetas
             this.btn00.Name = "btn00";
             this.btn00.TabStop = false;
             this.btn00.UseVisualStyleBackColor = false;
-            this.btn00.MouseLeave += new System.EventHandler(this.btn08_MouseLeave);
+            this.btn00.MouseLeave += new System.EventHandler(this.btn_MouseLeave);
             this.btn00.Click += new System.EventHandler(this.btn00_Click);
-            this.btn00.MouseEnter += new System.EventHandler(this.btn01_MouseHover);
+            this.btn00.MouseEnter += new System.EventHandler(this.btn_MouseEnter);
             // 
             // pbMando
             // 

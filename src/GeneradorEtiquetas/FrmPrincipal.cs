@@ -322,7 +322,7 @@ namespace GeneradorEtiquetas
                 Boton2 = fSelec.Boton;
         }
 
-        private void btn10_Click(object sender, EventArgs e)
+        private void btn03_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton3, 1, 0);
 
@@ -330,7 +330,7 @@ namespace GeneradorEtiquetas
                 Boton3 = fSelec.Boton;
         }
 
-        private void btn11_Click(object sender, EventArgs e)
+        private void btn04_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton4, 1, 1);
 
@@ -338,7 +338,7 @@ namespace GeneradorEtiquetas
                 Boton4 = fSelec.Boton;
         }
 
-        private void btn12_Click(object sender, EventArgs e)
+        private void btn05_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton5, 1, 2);
 
@@ -346,7 +346,7 @@ namespace GeneradorEtiquetas
                 Boton5 = fSelec.Boton;
         }
 
-        private void btn20_Click(object sender, EventArgs e)
+        private void btn06_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton6, 2, 0);
 
@@ -354,7 +354,7 @@ namespace GeneradorEtiquetas
                 Boton6 = fSelec.Boton;
         }
 
-        private void btn21_Click(object sender, EventArgs e)
+        private void btn07_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton7, 2, 1);
 
@@ -362,7 +362,7 @@ namespace GeneradorEtiquetas
                 Boton7 = fSelec.Boton;
         }
 
-        private void btn22_Click(object sender, EventArgs e)
+        private void btn08_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton8, 2, 2);
 
@@ -370,7 +370,7 @@ namespace GeneradorEtiquetas
                 Boton8 = fSelec.Boton;
         }
 
-        private void btn30_Click(object sender, EventArgs e)
+        private void btn09_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton9, 3, 0);
 
@@ -378,7 +378,7 @@ namespace GeneradorEtiquetas
                 Boton9 = fSelec.Boton;
         }
 
-        private void btn31_Click(object sender, EventArgs e)
+        private void btn10_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton10, 3, 1);
 
@@ -386,7 +386,7 @@ namespace GeneradorEtiquetas
                 Boton10 = fSelec.Boton;
         }
 
-        private void btn32_Click(object sender, EventArgs e)
+        private void btn11_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton11, 3, 2);
 
@@ -394,7 +394,7 @@ namespace GeneradorEtiquetas
                 Boton11 = fSelec.Boton;
         }
 
-        private void btn40_Click(object sender, EventArgs e)
+        private void btn12_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton12, 4, 0);
 
@@ -402,7 +402,7 @@ namespace GeneradorEtiquetas
                 Boton12 = fSelec.Boton;
         }
 
-        private void btn41_Click(object sender, EventArgs e)
+        private void btn13_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton13, 4, 1);
 
@@ -410,7 +410,7 @@ namespace GeneradorEtiquetas
                 Boton13 = fSelec.Boton;
         }
 
-        private void btn42_Click(object sender, EventArgs e)
+        private void btn14_Click(object sender, EventArgs e)
         {
             FrmSelecCelda fSelec = new FrmSelecCelda(Boton14, 4, 2);
 
@@ -648,7 +648,7 @@ namespace GeneradorEtiquetas
                 new PrintPageEventHandler(printDocument_PrintPage);
         }
 
-        private void imprimirToolStripMenuItem_Click(object sender, EventArgs e)
+        private void imprimirNormalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (printDialog.ShowDialog() == DialogResult.OK)
             {
@@ -758,13 +758,13 @@ namespace GeneradorEtiquetas
             return new Boton() { NumEscenas = num, Tipo = b.Tipo, ColorR = b.ColorR, ColorG = b.ColorG, ColorB = b.ColorB, ColorFondoR = b.ColorFondoR, ColorFondoG = b.ColorFondoG, ColorFondoB = b.ColorFondoB, ImgEscena = b.ImgEscena, TxtEscena = b.TxtEscena };
         }
 
-        private void btn01_MouseHover(object sender, EventArgs e)
+        private void btn_MouseEnter(object sender, EventArgs e)
         {
             ((ButtonBorder)sender).ShowBorder = true;
             ((ButtonBorder)sender).ColorBorder = Color.FromArgb(1, 149, 195);
         }
 
-        private void btn08_MouseLeave(object sender, EventArgs e)
+        private void btn_MouseLeave(object sender, EventArgs e)
         {
             ((ButtonBorder)sender).ShowBorder = false;
         }

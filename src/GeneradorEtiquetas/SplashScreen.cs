@@ -47,7 +47,7 @@ namespace GeneradorEtiquetas
 		/// <summary>
 		/// A click hides the splash early.
 		/// </summary>
-		private void pictureBoxSplash_Click(object sender, EventArgs e)
+		private void pbSplash_Click(object sender, EventArgs e)
 		{
 			this.timerOp.Stop();
 			Visible = false;
@@ -81,7 +81,7 @@ namespace GeneradorEtiquetas
 			this.pbSplash.Image = GeneradorEtiquetas.Properties.Resources.plantillaMando;
 			this.pbSplash.Name = "pbSplash";
 			this.pbSplash.TabStop = false;
-			this.pbSplash.Click += new EventHandler(this.pictureBoxSplash_Click);
+			this.pbSplash.Click += new EventHandler(this.pbSplash_Click);
 			// 
 			// SplashScreen
 			// 
