@@ -27,7 +27,7 @@ namespace GeneradorEtiquetas
             this.presentaciónPreliminarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.imprimirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.imprimirNormalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.imprimirToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.imprimirTransparenteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.exportarComoImagenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -146,7 +146,7 @@ namespace GeneradorEtiquetas
             // 
             this.imprimirToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.imprimirNormalToolStripMenuItem,
-            this.imprimirToolStripMenuItem1});
+            this.imprimirTransparenteToolStripMenuItem});
             this.imprimirToolStripMenuItem.Name = "imprimirToolStripMenuItem";
             resources.ApplyResources(this.imprimirToolStripMenuItem, "imprimirToolStripMenuItem");
             // 
@@ -156,11 +156,11 @@ namespace GeneradorEtiquetas
             resources.ApplyResources(this.imprimirNormalToolStripMenuItem, "imprimirNormalToolStripMenuItem");
             this.imprimirNormalToolStripMenuItem.Click += new System.EventHandler(this.imprimirNormalToolStripMenuItem_Click);
             // 
-            // imprimirToolStripMenuItem1
+            // imprimirTransparenteToolStripMenuItem
             // 
-            this.imprimirToolStripMenuItem1.Name = "imprimirToolStripMenuItem1";
-            resources.ApplyResources(this.imprimirToolStripMenuItem1, "imprimirToolStripMenuItem1");
-            this.imprimirToolStripMenuItem1.Click += new System.EventHandler(this.imprimirTransparenteToolStripMenuItem_Click);
+            this.imprimirTransparenteToolStripMenuItem.Name = "imprimirTransparenteToolStripMenuItem";
+            resources.ApplyResources(this.imprimirTransparenteToolStripMenuItem, "imprimirTransparenteToolStripMenuItem");
+            this.imprimirTransparenteToolStripMenuItem.Click += new System.EventHandler(this.imprimirTransparenteToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -518,7 +518,7 @@ namespace GeneradorEtiquetas
         private System.Windows.Forms.ToolStripMenuItem opcionesToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem imprimirNormalToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem imprimirToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem imprimirTransparenteToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel tsslVersion;
         private System.Windows.Forms.ToolStripSplitButton tssbUpdate;
