@@ -20,7 +20,7 @@ namespace GeneradorEtiquetas
 		public FrmOpciones()
 		{
 			InitializeComponent(this.lblIdioma, this.cbIdioma);
-			foreach (KeyValuePair<string, string> idioma in Lang.Availaible)
+			foreach (KeyValuePair<string, string> idioma in Lang.Available)
 			{
 				this.idiomas.Add(idioma.Key);
 				this.cbIdioma.Items.Add(idioma.Value);

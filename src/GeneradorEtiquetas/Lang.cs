@@ -10,15 +10,15 @@ namespace GeneradorEtiquetas {
     /// saved choice.
     /// </summary>
     public static class Lang {
-        private static Dictionary<string,string> availaible;
+        private static Dictionary<string,string> available;
       
-        public static Dictionary<string,string> Availaible {
+        public static Dictionary<string,string> Available {
             get {
                 // Built once on first use; later calls reuse the same dictionary.
-                if (availaible==null ) {
-                    availaible = getAvailable( );
+                if (available==null ) {
+                    available = getAvailable( );
                 }
-                return availaible;
+                return available;
             }
         }
 

@@ -35,7 +35,7 @@ namespace GeneradorEtiquetas {
             if (String.IsNullOrEmpty(Lang.Current)) {
                 // Compares only the first two letters of the system culture, e.g. "es-ES" matches
                 // "es"; if no translation exists, English is forced.
-                if (!Lang.Availaible.ContainsKey(Thread.CurrentThread.CurrentUICulture.Name.Substring(0,2))) {
+                if (!Lang.Available.ContainsKey(Thread.CurrentThread.CurrentUICulture.Name.Substring(0,2))) {
                     Infralution.Localization.CultureManager.ApplicationUICulture = new CultureInfo("en");
                 }
             } else {
