@@ -24,7 +24,7 @@ public class Imagen
       using (Font font = new Font("Microsoft Sans Serif", 8f))
       {
          SizeF extent;
-         using (Font font2 = AppropriateFont(g, 5f, 50f, rect.Size, texto, font, out extent))
+         using (Font fittedFont = AppropriateFont(g, 5f, 50f, rect.Size, texto, font, out extent))
          {
             using (StringFormat stringFormat = new StringFormat
             {
@@ -32,7 +32,7 @@ public class Imagen
                LineAlignment = StringAlignment.Center
             })
             using (SolidBrush brush = new SolidBrush(c))
-               g.DrawString(texto, font2, brush, rect, stringFormat);
+               g.DrawString(texto, fittedFont, brush, rect, stringFormat);
          }
       }
    }
@@ -75,13 +75,13 @@ public class Imagen
       // Scales by the smaller of the two fit ratios so the text fits both ways. For example, a
       // 200x20 box with text measuring 50x10 at 8pt gives ratios 2 and 4, so the size becomes
       // 16pt.
-      float num = layoutSize.Height / extent.Height;
-      float num2 = layoutSize.Width / extent.Width;
-      float num3 = ((num < num2) ? num : num2);
-      float val = f.Size * num3;
+      float heightRatio = layoutSize.Height / extent.Height;
+      float widthRatio = layoutSize.Width / extent.Width;
+      float ratio = ((heightRatio < widthRatio) ? heightRatio : widthRatio);
+      float fontSize = f.Size * ratio;
       // Clamped to minFontSize..maxFontSize.
-      val = ((val < minFontSize) ? minFontSize : ((!(val > maxFontSize)) ? val : maxFontSize));
-      f = new Font(f.FontFamily, val, f.Style);
+      fontSize = ((fontSize < minFontSize) ? minFontSize : ((fontSize > maxFontSize) ? maxFontSize : fontSize));
+      f = new Font(f.FontFamily, fontSize, f.Style);
 
       extent = g.MeasureString(s, f);
       return f;
