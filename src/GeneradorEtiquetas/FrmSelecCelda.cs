@@ -229,14 +229,11 @@ namespace GeneradorEtiquetas
 			int index = this.GetIndexEscenaEdicion();
 			if (index != -1)
 			{
-				string str = Resources.DialogFilterArchivosImagen + " |*.jpg;*.jpeg;*.gif;*.png;*.bmp";
-				string str1 = Resources.DialogTitleSeleccionaImagen;
-				string str2 = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
 				OpenFileDialog openFileDialog = new OpenFileDialog()
 				{
-					Filter = str,
-					InitialDirectory = str2,
-					Title = str1
+					Filter = Resources.DialogFilterArchivosImagen + " |*.jpg;*.jpeg;*.gif;*.png;*.bmp",
+					InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures),
+					Title = Resources.DialogTitleSeleccionaImagen
 				};
 				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
@@ -321,8 +318,7 @@ namespace GeneradorEtiquetas
 		/// </summary>
 		private void InicializaMarcador(int fila, int col)
 		{
-			Stream stream = null;
-			stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("GeneradorEtiquetas.img.o" + fila + col + ".png");
+			Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("GeneradorEtiquetas.img.o" + fila + col + ".png");
 			if (stream != null)
 			{
 				pbMando.Image = new System.Drawing.Bitmap(stream);

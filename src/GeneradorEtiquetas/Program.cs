@@ -12,10 +12,7 @@ namespace GeneradorEtiquetas {
                 // Build is the day count since 2000-01-01 and Revision is half the seconds since
                 // midnight, e.g. Build 8000 gives 2021-11-27 and "1.0.20211127".
                 Version vs = Assembly.GetExecutingAssembly().GetName().Version;
-                DateTime d;
-                DateTime dt = new DateTime(2000,1,1);
-                dt = dt.AddDays(vs.Build);
-                d=dt.AddSeconds(vs.Revision*2);
+                DateTime d = new DateTime(2000,1,1).AddDays(vs.Build).AddSeconds(vs.Revision*2);
                 return $"{VERSION}{d.Year}{d.Month:D2}{d.Day:D2}";
             }
         }

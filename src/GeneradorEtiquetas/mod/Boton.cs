@@ -295,7 +295,7 @@ namespace GeneradorEtiquetas.mod {
         new PointF(theCell.Rectangle_0.X + (5 * theCell.Rectangle_0.Width / 8), theCell.Rectangle_0.Y));
 
       // Both content areas use a square with the shorter side, so icons keep their aspect ratio.
-      float ladoCuadrado = (float)Math.Min(theCell.Rectangle_1_0.Width, theCell.Rectangle_1_0.Height);
+      float ladoCuadrado = Math.Min(theCell.Rectangle_1_0.Width, theCell.Rectangle_1_0.Height);
       RectangleF theNewCell = new RectangleF(theCell.Rectangle_1_0.X, theCell.Rectangle_1_0.Y, ladoCuadrado, ladoCuadrado);
 
       DrawImgEscena(g, Tipo[0], ImgEscena[0], TxtEscena[0], letra1, theNewCell, NumEscenas, true);
