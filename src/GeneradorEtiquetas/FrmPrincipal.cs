@@ -689,7 +689,7 @@ namespace GeneradorEtiquetas
         {
             Plantilla plantillaTemp = new Plantilla();
             plantillaTemp.Nombre = Config.Instance.Plantilla.Nombre;
-            plantillaTemp.Botones = new Boton[15];
+            plantillaTemp.Botones = new Boton[Plantilla.numBotones];
             plantillaTemp.Botones[0] = Boton0;
             plantillaTemp.Botones[1] = Boton1;
             plantillaTemp.Botones[2] = Boton2;

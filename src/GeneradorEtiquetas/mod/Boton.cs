@@ -496,10 +496,10 @@ namespace GeneradorEtiquetas.mod {
     }//private void Pinta4Escenas( ...
 
     /// <summary>
-    /// posEscena only matters when print is false; every caller here passes true, so icons always
+    /// numEscenas only matters when print is false; every caller here passes true, so icons always
     /// load from the "black.r" resources.
     /// </summary>
-    private void DrawImgEscena(Graphics g, TipoEscena elTipo, string imgContenido, string txtContenido, Color color, RectangleF rect, int posEscena, bool print) {
+    private void DrawImgEscena(Graphics g, TipoEscena elTipo, string imgContenido, string txtContenido, Color color, RectangleF rect, int numEscenas, bool print) {
 
       // These settings stay on g after the call and also affect later drawing by the caller.
       g.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -514,8 +514,8 @@ namespace GeneradorEtiquetas.mod {
 
               if (print)
                 resource = "GeneradorEtiquetas.img.black.r";
-              else if (posEscena == 1)
-                resource = $"GeneradorEtiquetas.img.black.{posEscena}esc";
+              else if (numEscenas == 1)
+                resource = $"GeneradorEtiquetas.img.black.{numEscenas}esc";
               else
                 resource = "GeneradorEtiquetas.img.black.esc";
 
