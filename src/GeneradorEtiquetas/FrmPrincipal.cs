@@ -472,8 +472,8 @@ namespace GeneradorEtiquetas
         private void importarPlantillaToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenFileDialog fd = new OpenFileDialog();
-            fd.Filter = Resources.DialogTitlePlantillas + "|*.bjp";
-            fd.Title = Resources.DialogFilterExportarPlantilla;
+            fd.Filter = Resources.DialogFilterPlantillas + "|*.bjp";
+            fd.Title = Resources.DialogTitleArchivoPlantilla;
 
             if (fd.ShowDialog() == DialogResult.OK)
             {
@@ -557,8 +557,8 @@ namespace GeneradorEtiquetas
 
                 SaveFileDialog sfd = new SaveFileDialog()
                     {
-                        Filter = Resources.DialogTitlePlantillas + "|*.bjp",
-                        Title = Resources.DialogFilterExportarPlantilla
+                        Filter = Resources.DialogFilterPlantillas + "|*.bjp",
+                        Title = Resources.DialogTitleArchivoPlantilla
                     };
                 sfd.ShowDialog(); 
 

@@ -74,12 +74,12 @@ namespace GeneradorEtiquetas.Properties {
             get { return ResourceManager.GetString("MsgBoxPlantillaNoImportada", Culture); }
         }
 
-        internal static string DialogTitlePlantillas {
-            get { return ResourceManager.GetString("DialogTitlePlantillas", Culture); }
+        internal static string DialogFilterPlantillas {
+            get { return ResourceManager.GetString("DialogFilterPlantillas", Culture); }
         }
 
-        internal static string DialogFilterExportarPlantilla {
-            get { return ResourceManager.GetString("DialogFilterExportarPlantilla", Culture); }
+        internal static string DialogTitleArchivoPlantilla {
+            get { return ResourceManager.GetString("DialogTitleArchivoPlantilla", Culture); }
         }
 
         internal static string DialogFilterArchivosJpg {
